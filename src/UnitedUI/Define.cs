@@ -1,4 +1,3 @@
-using PelneMex.Controller;
 using System.Collections.Generic;
 using UnitedUI;
 

@@ -131,8 +131,8 @@ namespace UnitedUI
             {
                 switch (m_PKKind)
                 {
-                    case Kinds.MonReadInterval:
-                    case Kinds.MonSetInterval:
+                    case Kinds.MonReadMonInterval:
+                    case Kinds.MonSetMonInterval:
                         m_monInterval = System.Convert.ToUInt16(m_sData, 16);
                         if (Define.FrmSetMonInterval != null)
                         {

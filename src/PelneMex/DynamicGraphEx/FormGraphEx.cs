@@ -21,7 +21,7 @@ namespace PelneMex.DynamicGraphEx
         private bool m_useSecondaryYAxis;
         private int m_controlCount;
         private int m_decimalPlaces;
-        private static List<UCGraphEx> m_listUCGraph = new List<UCGraphEx>();
+        private List<UCGraphEx> m_listUCGraph = new List<UCGraphEx>();
 
         public readonly string PATH_FOR_SETTINGS;
         private readonly string SETTING_FILE_NAME;
