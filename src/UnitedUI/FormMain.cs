@@ -375,8 +375,13 @@ namespace UnitedUI
             {
                 dlg.Filter = "Text File (*.txt)|*.txt";
                 if (dlg.ShowDialog(this) == DialogResult.OK)
-                    File.WriteAllText(dlg.FileName, Define.RegControl.GetFileSaveStr());
+                    SaveRegisters(dlg.FileName);
             }
+        }
+
+        internal void SaveRegisters(string fileName)
+        {
+            File.WriteAllText(fileName, Define.RegControl.GetFileSaveStr());
         }
 
         private void btnReset_Click(object sender, EventArgs e)

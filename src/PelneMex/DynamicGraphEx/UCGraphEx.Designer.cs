@@ -154,7 +154,7 @@ namespace PelneMex.DynamicGraphEx
             this.dgvAlarm.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.colExp,
             this.colDtr});
-            this.dgvAlarm.Location = new System.Drawing.Point(218, 20);
+            this.dgvAlarm.Location = new System.Drawing.Point(190, 20);
             this.dgvAlarm.Name = "dgvAlarm";
             this.dgvAlarm.ReadOnly = true;
             this.dgvAlarm.RowHeadersVisible = false;

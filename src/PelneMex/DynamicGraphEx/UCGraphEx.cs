@@ -30,6 +30,7 @@ namespace PelneMex.DynamicGraphEx
             m_orgXCount = chart1.ChartAreas[0].AxisX.Maximum;
 
             dgvAlarm.Rows.Add("EXP", "DTR");
+            dgvAlarm.Height = dgvAlarm.Rows[0].Height + 2;
             dgvAlarm.DefaultCellStyle.SelectionBackColor = Color.Red;
             dgvAlarm.ClearSelection();
             dgvAlarm.Visible = useAlarm;
