@@ -92,7 +92,7 @@ namespace UnitedUI
             }
 
             double val = Convert.ToInt32(Val, 16);
-            if (val > Math.Pow(2, 23))
+            if (val >= Math.Pow(2, 23))
                 val = -(Math.Pow(2, 24) - val);
 
             m_dSumPercent += val;
@@ -116,7 +116,7 @@ namespace UnitedUI
                 return;
             }
 
-            if (Tmp > Math.Pow(2, 23))
+            if (Tmp >= Math.Pow(2, 23))
                 Tmp = -(Math.Pow(2, 24) - Tmp);
 
             Tmp = Tmp / Define.SenseLoop;

@@ -77,6 +77,7 @@ namespace UnitedUI
             new Thread(m_recvThread.DoWork) { IsBackground = true }.Start();
             tmrRecv.Enabled = true;
             SetConnected(true);
+            SystemLog.LOGOUT("[CONNECT][" + Define.ComPort + "]");
 
             SendData(GetSendPacketString(Kinds.HwReadJigFwVer));
             SendData(GetSendPacketString(Kinds.HwReadJigLibVer));
@@ -108,6 +109,7 @@ namespace UnitedUI
                     SystemLog.ExceptionLog(ex);
                 }
                 m_serialPort = null;
+                SystemLog.LOGOUT("[DISCONNECT][" + Define.ComPort + "]");
             }
             SetConnected(false);
         }
@@ -208,7 +210,7 @@ namespace UnitedUI
                     lblRegStatus.Text = "Read " + Define.RegControl.OneByteAddr + " : " + Define.RegControl.OneByteVal;
                     break;
                 case Kinds.RegSingleWrite:
-                    lblRegStatus.Text = "Write One : " + pk.RegData;
+                    lblRegStatus.Text = "Write One Done";
                     break;
                 case Kinds.RegSwReset:
                     lblRegStatus.Text = "SW Reset Done";
@@ -301,6 +303,7 @@ namespace UnitedUI
                 cell.Style.BackColor = ((iVal >> (7 - i)) & 0x01) == 1 ? Color.LightSkyBlue : Color.White;
                 cell.Style.ForeColor = Define.RegControl.GetRegisterBitEnabled(addr, i) ? Color.Black : Color.DarkGray;
             }
+            dgvReg.InvalidateRow(row.Index);
         }
 
         private void dgvReg_CellClick(object sender, DataGridViewCellEventArgs e)
