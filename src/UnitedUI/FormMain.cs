@@ -146,7 +146,11 @@ namespace UnitedUI
             try
             {
                 if (m_serialPort != null && m_serialPort.BytesToRead > 0)
-                    Define.RecvDataQue.Enqueue(m_serialPort.ReadExisting());
+                {
+                    string data = m_serialPort.ReadExisting();
+                    lock (Define.RecvDataQue)
+                        Define.RecvDataQue.Enqueue(data);
+                }
             }
             catch (Exception ex)
             {
@@ -158,7 +162,10 @@ namespace UnitedUI
         {
             while (Define.RpkQue.Count > 0)
             {
-                HandlePacket(Define.RpkQue.Dequeue());
+                Packet pk;
+                lock (Define.RpkQue)
+                    pk = Define.RpkQue.Dequeue();
+                HandlePacket(pk);
             }
         }
 

@@ -22,7 +22,8 @@ namespace UnitedUI
                     continue;
                 }
 
-                m_sRData = m_sRData + Define.RecvDataQue.Dequeue();
+                lock (Define.RecvDataQue)
+                    m_sRData = m_sRData + Define.RecvDataQue.Dequeue();
 
                 while (m_sRData.Length > 0)
                 {
@@ -49,7 +50,8 @@ namespace UnitedUI
                     {
                         //Touch, Percent는 Skip하지 않음.
                         if (tmpRP.Kind != PelneMex.PacketBase.Kinds.RegMonTouch && tmpRP.Kind != PelneMex.PacketBase.Kinds.RegMonPercent)
-                            Define.RpkQue.Enqueue(tmpRP);
+                            lock (Define.RpkQue)
+                                Define.RpkQue.Enqueue(tmpRP);
                     }
                     else
                     {

@@ -118,10 +118,15 @@ namespace MellaRio.Tests
 
         public void Dispose()
         {
+            foreach (Form f in Main.OwnedForms)
+                f.Close();
             Main.Close();
             Main.Dispose();
             try { m_socat.Kill(); } catch (Exception) { }
             m_devOut.Dispose();
+            // libgdiplus under Mono is not safe for fonts finalised while the UI thread draws.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
     }
 }
