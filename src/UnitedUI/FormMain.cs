@@ -70,11 +70,11 @@ namespace UnitedUI
                 return;
             }
 
-            // Mono의 SerialPort는 DataReceived를 올리지 않으므로 timer로 읽는다.
             Define.RecvDataQue.Clear();
             Define.RpkQue.Clear();
             m_recvThread = new ReceiveThread();
             new Thread(m_recvThread.DoWork) { IsBackground = true }.Start();
+            // Mono의 SerialPort는 DataReceived를 올리지 않으므로 timer로 읽는다.
             tmrRecv.Enabled = true;
             SetConnected(true);
             SystemLog.LOGOUT("[CONNECT][" + Define.ComPort + "]");
@@ -189,24 +189,17 @@ namespace UnitedUI
                     break;
                 case Kinds.RegReadBaseInfo:
                 case Kinds.RegRead:
+                    EndProgress(pk.Succ == "S");
                     if (pk.Succ == "S")
                     {
-                        CloseProgress();
                         DisplayRegisters();
                         Define.MonData.SetChEnable(Define.RegControl.GetRegisterValue("01"));
                         Define.SenseLoop = Convert.ToInt32(Define.RegControl.GetRegisterValue("47"), 16);
                     }
-                    else if (m_frmProgress != null)
-                    {
-                        m_frmProgress.SetFail();
-                    }
                     break;
                 case Kinds.RegWrite:
                     lblRegStatus.Text = string.Format("Write : {0}  Verify : {1} {2} {3}", pk.Succ, pk.VerifyResult[0], pk.VerifyResult[1], pk.VerifyResult[2]);
-                    if (pk.Succ == "S")
-                        CloseProgress();
-                    else if (m_frmProgress != null)
-                        m_frmProgress.SetFail();
+                    EndProgress(pk.Succ == "S");
                     break;
                 case Kinds.RegSingleRead:
                     foreach (DataGridViewRow row in dgvReg.Rows)
@@ -345,6 +338,15 @@ namespace UnitedUI
             if (m_frmProgress != null && !m_frmProgress.IsDisposed)
                 m_frmProgress.Close();
             m_frmProgress = null;
+        }
+
+        // 응답이 오면 닫고, 실패면 Fail을 보여준다.
+        private void EndProgress(bool succ)
+        {
+            if (succ)
+                CloseProgress();
+            else if (m_frmProgress != null && !m_frmProgress.IsDisposed)
+                m_frmProgress.SetFail();
         }
 
         private void SendRegRead(Kinds kind)
