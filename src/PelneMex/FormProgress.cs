@@ -53,6 +53,7 @@ namespace PelneMex
 			else
 			{
 				this.Close();
+				return;
 			}
 
 			timer.Enabled = true;

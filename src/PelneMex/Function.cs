@@ -92,22 +92,21 @@ namespace PelneMex
 
 		public static bool LoadBin(string fileName, List<byte[]> binaries, int pageSize)
 		{
-			using (BinaryReader br = new BinaryReader(File.Open(fileName, FileMode.Open)))
+			using (BinaryReader br = new BinaryReader(File.OpenRead(fileName)))
 			{
 
 				binaries.Clear();
 
 				int ipos = 0;
 				int filesize = (int)br.BaseStream.Length;
-				// This allocates filesize / pageSize + 1 pages and pre-fills the last one with
+				// This allocates as many pages as the file fills and pre-fills the last one with
 				// 0xFF. A 10-byte file with 4-byte pages gives three pages, with bytes 8 and 9 in
-				// page 2 and its last two bytes left at 0xFF. An 8-byte file gets an extra page
-				// that is all 0xFF.
-				for(int i=0;i<=(filesize/pageSize);i++)
+				// page 2 and its last two bytes left at 0xFF. An 8-byte file gets two pages.
+				for(int i=0;i<(filesize+pageSize-1)/pageSize;i++)
 				{
 					binaries.Add(new byte[pageSize]);
 
-					if (i == (filesize / pageSize))
+					if (i == (filesize - 1) / pageSize)
 					{
 						for(int k=0;k<pageSize;k++)
 						{
@@ -124,8 +123,7 @@ namespace PelneMex
 					ipos++;
 				}
 			}
-			// At least one page is always added, so this is true whenever no exception was thrown,
-			// even for an empty file.
+			// An empty file adds no page, so this is false for it.
 			return binaries.Count > 0;
 		}
 

@@ -103,7 +103,7 @@ namespace PelneMex
     }
     internal class MonitoringLog
     {    
-        private string m_sPath = System.Windows.Forms.Application.StartupPath;
+        private string m_sPath = System.Windows.Forms.Application.StartupPath + "\\";
         private string m_sPrefixFName = "";
         private string m_headerText = "";
 
@@ -132,22 +132,27 @@ namespace PelneMex
             PrcMsg = current_time + msg;
 
             m_PrtMutex.WaitOne();
+            try
+            {
+                if(!Directory.Exists(m_sPath)){
+                    Directory.CreateDirectory(m_sPath);
+                }                
+                if(!File.Exists(FileName)){
+                    FileStream fs = new FileStream(FileName, FileMode.CreateNew);
+                    fs.Close();
 
-            if(!Directory.Exists(m_sPath)){
-                Directory.CreateDirectory(m_sPath);
-            }                
-            if(!File.Exists(FileName)){
-                FileStream fs = new FileStream(FileName, FileMode.CreateNew);
-                fs.Close();
-
-                using (StreamWriter sw = new StreamWriter(FileName, true)){
-                    sw.WriteLine(m_headerText);
+                    using (StreamWriter sw = new StreamWriter(FileName, true)){
+                        sw.WriteLine(m_headerText);
+                    }
+                }
+                using(StreamWriter sw = new StreamWriter(FileName, true)){
+                    sw.WriteLine(PrcMsg);
                 }
             }
-            using(StreamWriter sw = new StreamWriter(FileName, true)){
-                sw.WriteLine(PrcMsg);
+            finally
+            {
+                m_PrtMutex.ReleaseMutex();
             }
-            m_PrtMutex.ReleaseMutex();
 
 
         }
@@ -179,22 +184,26 @@ namespace PelneMex
             FileName = String.Format("{0}\\{1}.log", m_sPath, Application.ProductName);
             formatted = _time + msg;
             mLGGMutex.WaitOne();
-
-            if (!Directory.Exists(m_sPath))
+            try
             {
-                Directory.CreateDirectory(m_sPath);
+                if (!Directory.Exists(m_sPath))
+                {
+                    Directory.CreateDirectory(m_sPath);
+                }
+                if (!File.Exists(FileName))
+                {
+                    FileStream fs = new FileStream(FileName, FileMode.CreateNew);
+                    fs.Close();
+                }
+                using (StreamWriter sw = new StreamWriter(FileName, true))
+                {
+                    sw.WriteLine(formatted);
+                }
             }
-            if (!File.Exists(FileName))
+            finally
             {
-                FileStream fs = new FileStream(FileName, FileMode.CreateNew);
-                fs.Close();
+                mLGGMutex.ReleaseMutex();
             }
-            using (StreamWriter sw = new StreamWriter(FileName, true))
-            {
-                sw.WriteLine(formatted);
-            }
-
-            mLGGMutex.ReleaseMutex();
         }
 
         public static void ERROUT(string msg)
@@ -212,20 +221,26 @@ namespace PelneMex
             FileName = String.Format("{0}\\{1}.err", m_sPath, Application.ProductName);
             formatted = _time + msg;
             mLGGMutex.WaitOne();
-            if (!Directory.Exists(m_sPath))
+            try
             {
-                Directory.CreateDirectory(m_sPath);
+                if (!Directory.Exists(m_sPath))
+                {
+                    Directory.CreateDirectory(m_sPath);
+                }
+                if (!File.Exists(FileName))
+                {
+                    FileStream fs = new FileStream(FileName, FileMode.CreateNew);
+                    fs.Close();
+                }
+                using (StreamWriter sw = new StreamWriter(FileName, true))
+                {
+                    sw.WriteLine(formatted);
+                }
             }
-            if (!File.Exists(FileName))
+            finally
             {
-                FileStream fs = new FileStream(FileName, FileMode.CreateNew);
-                fs.Close();
+                mLGGMutex.ReleaseMutex();
             }
-            using (StreamWriter sw = new StreamWriter(FileName, true))
-            {
-                sw.WriteLine(formatted);
-            }
-            mLGGMutex.ReleaseMutex();
         }
 
         public static void DBGOUT(string msg)
@@ -243,23 +258,27 @@ namespace PelneMex
             FileName = String.Format("{0}\\{1}.dbg", m_sPath, Application.ProductName);
             formatted = _time + msg;
             mDBGMutex.WaitOne();
-
-            if (!Directory.Exists(m_sPath))
+            try
             {
-                Directory.CreateDirectory(m_sPath);
-            }
-            if (!File.Exists(FileName))
-            {
-                FileStream fs = new FileStream(FileName, FileMode.CreateNew);
-                fs.Close();
-            }
+                if (!Directory.Exists(m_sPath))
+                {
+                    Directory.CreateDirectory(m_sPath);
+                }
+                if (!File.Exists(FileName))
+                {
+                    FileStream fs = new FileStream(FileName, FileMode.CreateNew);
+                    fs.Close();
+                }
 
-            using (StreamWriter sw = new StreamWriter(FileName, true))
-            {
-                sw.WriteLine(formatted);
+                using (StreamWriter sw = new StreamWriter(FileName, true))
+                {
+                    sw.WriteLine(formatted);
+                }
             }
-
-            mDBGMutex.ReleaseMutex();
+            finally
+            {
+                mDBGMutex.ReleaseMutex();
+            }
         }
 
         public static void ExceptionLog(Exception ex)
@@ -279,22 +298,27 @@ namespace PelneMex
             ForamttedExMsg += Message + ex.StackTrace;
 
             mLGGMutex.WaitOne();
+            try
+            {
+                if (!Directory.Exists(m_sPath))
+                {
+                    Directory.CreateDirectory(m_sPath);
+                }
+                if (!File.Exists(FileName))
+                {
+                    FileStream fs = new FileStream(FileName, FileMode.CreateNew);
+                    fs.Close();
+                }
 
-            if (!Directory.Exists(m_sPath))
-            {
-                Directory.CreateDirectory(m_sPath);
+                using (StreamWriter sw = new StreamWriter(FileName, true))
+                {
+                    sw.WriteLine(ForamttedExMsg);
+                }
             }
-            if (!File.Exists(FileName))
+            finally
             {
-                FileStream fs = new FileStream(FileName, FileMode.CreateNew);
-                fs.Close();
+                mLGGMutex.ReleaseMutex();
             }
-
-            using (StreamWriter sw = new StreamWriter(FileName, true))
-            {
-                sw.WriteLine(ForamttedExMsg);
-            }
-            mLGGMutex.ReleaseMutex();
         }
 
         private static Mutex mDBGMutex = new Mutex();
@@ -501,6 +525,11 @@ namespace PelneMex
                 case "RI": m_PKKind = Kinds.RegSwReset; break;
                 case "RX": m_PKKind = Kinds.RegSingleRead; break;
                 case "RY": m_PKKind = Kinds.RegSingleWrite; break;
+                case "RJ": m_PKKind = Kinds.RegReadJigEeprom; break;
+                case "RK": m_PKKind = Kinds.RegWriteJigEeprom; break;
+                case "RL": m_PKKind = Kinds.RegWriteIcEeprom; break;
+                case "RN": m_PKKind = Kinds.RegClearIcEeprom; break;
+                case "RV": m_PKKind = Kinds.RegVerifyIcEeprom; break;
 
                 default: m_bPKData = false; break;
             }

@@ -1,6 +1,6 @@
 /*
  * Abstract base holding a device's registers in a dictionary keyed by address string. Subclasses
- * fill the dictionary through RegistRegisters and set the total count. The base then updates
+ * fill the dictionary through RegistRegisters and set the total and admin-only counts. The base then updates
  * values, answers lookups and builds the text exchanged with the device. Read and write strings
  * start with the register count as two hex digits, followed by concatenated addresses or
  * address-and-value pairs. SetVals parses replies in that same pair layout.
@@ -18,7 +18,7 @@ namespace PelneMex
 		/// </summary>
 		protected Dictionary<string, SingleRegister> m_dicReg = new Dictionary<string, SingleRegister>();
 
-		private int m_iAdminRegCnt;
+		protected int m_iAdminRegCnt;
 		protected int m_iTotalRegCnt;
 
 		public Dictionary<string, SingleRegister> Registers

@@ -28,6 +28,11 @@ namespace UnitedUI
                 while (m_sRData.Length > 0)
                 {
                     int StIdx = m_sRData.IndexOf('$');
+                    if (StIdx == -1)
+                    {
+                        m_sRData = "";
+                        break;
+                    }
                     if (StIdx > 0)
                     {
                         m_sRData = m_sRData.Substring(StIdx);

@@ -6,6 +6,7 @@
  * the count is current. The masks depend on Define.LoginId as read at that moment: non-admin users
  * get narrower masks for a fixed set of registers, and register 5D is locked for everyone.
  */
+using System.Linq;
 using PelneMex;
 
 namespace UnitedUI
@@ -102,6 +103,7 @@ namespace UnitedUI
             // Taken last so the count covers every register added above; the 51 assignments use
             // distinct keys, so they contribute 51 entries.
             m_iTotalRegCnt = m_dicReg.Count;
+            m_iAdminRegCnt = m_dicReg.Values.Count(r => r.AdminOnly);
         }
 
         /// <summary>

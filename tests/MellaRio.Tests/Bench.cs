@@ -7,6 +7,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -97,6 +98,34 @@ namespace MellaRio.Tests
                 Thread.Sleep(5);
             }
             return done();
+        }
+
+        /// <summary>Runs a step, closing each message box that it shows; gives how many it showed.</summary>
+        public static int MessageBoxes(Action step)
+        {
+            int shown = 0;
+            using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                closer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                    {
+                        shown++;
+                        f.Close();
+                    }
+                };
+                closer.Start();
+                step();
+            }
+            return shown;
+        }
+
+        /// <summary>Runs a step on another thread; false if it hasn't ended within five seconds.</summary>
+        public static bool EndsOnAnotherThread(Action step)
+        {
+            Thread t = new Thread(() => step()) { IsBackground = true };
+            t.Start();
+            return t.Join(5000);
         }
 
         public static T Get<T>(object owner, string name)

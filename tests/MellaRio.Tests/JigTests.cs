@@ -133,6 +133,8 @@ namespace MellaRio.Tests
         {
             using (Bench b = new Bench())
             {
+                b.Reply("noise#");
+                Bench.Pump(() => false, 100);
                 b.Reply("xx$HLL3");
                 Bench.Pump(() => false, 100);
                 b.Reply(".00#$ZZ12#$HR08#");

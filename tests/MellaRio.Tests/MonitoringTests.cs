@@ -84,6 +84,38 @@ namespace MellaRio.Tests
         }
 
         [Fact]
+        public void J13_AFailedLogWriteLeavesTheLogToOtherThreads()
+        {
+            string notADir = Path.GetTempFileName();
+            MonitoringLog bad = new MonitoringLog(notADir + "\\") { PrefixFileName = "X" };
+            Assert.ThrowsAny<IOException>(() => bad.Print("lost"));
+            MonitoringLog good = new MonitoringLog(Clean("log") + "\\") { PrefixFileName = "X" };
+            Assert.True(Bench.EndsOnAnotherThread(() => good.Print("kept")));
+            File.Delete(notADir);
+        }
+
+        [Fact]
+        public void J14_OptionsShowEachGraphsRangeAndApplyEachAxisInOrder()
+        {
+            Clean("settings");
+            using (Bench b = new Bench())
+            using (FormGraphEx g = OpenGraph(b))
+            {
+                g.SetViewOptionY1(1, 2000, 3000, 200);
+                g.SetViewOptionY2(1, 80, 20, 10);
+                using (FormGraphOptionEx opt = new FormGraphOptionEx(g, true))
+                {
+                    opt.Show();
+                    Bench.Pump(() => false, 200);
+                    Assert.Equal(0, Bench.MessageBoxes(() => Bench.Get<ComboBox>(opt, "cbbItems").SelectedIndex = 2));
+                    Assert.Equal(new[] { 2000m, 3000, 200 }, new[] { "nudY1Min", "nudY1Max", "nudY1GridInterval" }.Select(n => Bench.Get<NumericUpDown>(opt, n).Value));
+                    Assert.Equal(0, Bench.MessageBoxes(() => Bench.Click(Bench.Get<Button>(opt, "btnApply"))));
+                }
+                Assert.Equal(new[] { 2000d, 3000, 20, 80 }, new[] { g.ListUCGraph[1].MinimumY1, g.ListUCGraph[1].MaximumY1, g.ListUCGraph[1].MinimumY2, g.ListUCGraph[1].MaximumY2 });
+            }
+        }
+
+        [Fact]
         public void J14_GraphOptionsZoomAndSettingsKeptAcrossWindows()
         {
             string file = Path.Combine(Clean("settings"), "GraphSettings.txt");
@@ -134,6 +166,27 @@ namespace MellaRio.Tests
                 Assert.True(Bench.Pump(() => Directory.Exists(dir) && Directory.GetFiles(dir, "*.dbg").Any(f => Read(f).Contains("[SEND][@RI#]"))));
                 item.PerformClick();
                 Assert.False(SystemLog.SysLogEnabled);
+            }
+        }
+
+        [Fact]
+        public void J15_AFailedLogWriteLeavesTheLogToOtherThreads()
+        {
+            string notADir = Path.GetTempFileName();
+            string path = SystemLog.SPath;
+            SystemLog.SysLogEnabled = true;
+            try
+            {
+                SystemLog.SPath = notADir;
+                Assert.ThrowsAny<IOException>(() => SystemLog.LOGOUT("lost"));
+                SystemLog.SPath = Clean("system");
+                Assert.True(Bench.EndsOnAnotherThread(() => SystemLog.LOGOUT("kept")));
+            }
+            finally
+            {
+                SystemLog.SysLogEnabled = false;
+                SystemLog.SPath = path;
+                File.Delete(notADir);
             }
         }
     }

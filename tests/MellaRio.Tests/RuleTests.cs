@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using UnitedUI;
 using Xunit;
@@ -68,6 +70,7 @@ namespace MellaRio.Tests
             Assert.Equal(2 + 51 * 4, write.Length);
             Assert.StartsWith("33010005000648", write);
             Assert.EndsWith("6300AA00", write);
+            Assert.Equal(new[] { 51, 12 }, new[] { Define.RegControl.GetRegCnt(true), Define.RegControl.GetRegCnt(false) });
         }
 
         [Fact]
@@ -181,6 +184,26 @@ namespace MellaRio.Tests
             new Packet("$RP" + code + "000064#");
             foreach (int ch in new[] { 2, 3, 8 })
                 Assert.Equal(ch == landed ? 10.0 : 0.0, Pct(ch), 6);
+        }
+
+        [Fact]
+        public void R13_EepromAnswersArePackets()
+        {
+            Fresh();
+            foreach (string head in new[] { "RJ", "RK", "RL", "RN", "RV" })
+                Assert.True(new Packet("$" + head + "00#").IsPacket, head);
+        }
+
+        [Fact]
+        public void R14_LoadBinReadsAFileOthersHoldForReading()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllBytes(file, new byte[] { 1, 2, 3, 4, 5, 6 });
+            List<byte[]> pages = new List<byte[]>();
+            using (new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.Read))
+                Assert.True(PelneMex.Function.LoadBin(file, pages, 4));
+            Assert.Equal(new byte[] { 1, 2, 3, 4, 5, 6, 0xFF, 0xFF }, pages.SelectMany(p => p));
+            File.Delete(file);
         }
 
         [Theory]

@@ -142,7 +142,7 @@ namespace PelneMex.DynamicGraphEx
                 }
 
                 m_listUCGraph[i].Chart.Series[2].Enabled = use3rdSeries;
-                m_listUCGraph[i].LblValue3.Visible = use3rdSeries;
+                m_listUCGraph[i].LblValue3.Visible = use3rdSeries && i != dummyChannelIndex;
 
                 if (secondaryYAxisSeriesIndex > -1)
                 {
@@ -274,9 +274,10 @@ namespace PelneMex.DynamicGraphEx
 
                 File.WriteAllText(PATH_FOR_SETTINGS + SETTING_FILE_NAME, sve);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                
+                SystemLog.ERROUT(ex.Message);
+                SystemLog.ERROUT(ex.StackTrace);
             }
         }
 
@@ -294,8 +295,8 @@ namespace PelneMex.DynamicGraphEx
                     double min10, max10, interval10;
                     try
                     {
-                        min10 = Convert.ToInt32((maxValue - 5D) * 100D) / 100;
-                        max10 = Convert.ToInt32((maxValue + 5D) * 100D) / 100;
+                        min10 = Convert.ToInt32((maxValue - 5D) * 100D) / 100D;
+                        max10 = Convert.ToInt32((maxValue + 5D) * 100D) / 100D;
                         interval10 = (max10 - min10) / 10D;
 
 

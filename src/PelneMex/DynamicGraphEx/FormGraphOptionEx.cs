@@ -67,16 +67,20 @@ namespace PelneMex.DynamicGraphEx
 
         private void btnApply_Click(object sender, EventArgs e)
         {
+            m_formShown = false;
             if (this.nudY1Min.Value > this.nudY1Max.Value)
             {
                 decimal tempValue = nudY1Min.Value;
                 this.nudY1Min.Value = this.nudY1Max.Value;
                 this.nudY1Max.Value = tempValue;
-
-                tempValue = nudY2Min.Value;
+            }
+            if (this.nudY2Min.Value > this.nudY2Max.Value)
+            {
+                decimal tempValue = nudY2Min.Value;
                 this.nudY2Min.Value = this.nudY2Max.Value;
                 this.nudY2Max.Value = tempValue;
             }
+            m_formShown = true;
 
             try
             {
@@ -164,15 +168,17 @@ namespace PelneMex.DynamicGraphEx
                 if (this.nudY1Max.Value == this.nudY1Min.Value)
                 {
                     MessageBox.Show("Values cannot be set as same!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    this.nudY1Max.Value = this.nudY1Min.Value * (decimal)1.1;
+                    this.nudY1Max.Value = this.nudY1Min.Value == 0 ? 1 : this.nudY1Min.Value * (decimal)1.1;
                 }
                 else
                 {
                     if (this.nudY1Max.Value < this.nudY1Min.Value)
                     {
+                        m_formShown = false;
                         decimal tempValue = this.nudY1Min.Value;
                         this.nudY1Min.Value = this.nudY1Max.Value;
                         this.nudY1Max.Value = tempValue;
+                        m_formShown = true;
                     }
 
                     this.nudY1GridInterval.Value = (this.nudY1Max.Value - this.nudY1Min.Value) / GRID_INTERVAL_DIVIDER;
@@ -189,15 +195,17 @@ namespace PelneMex.DynamicGraphEx
                 if (this.nudY1Max.Value == this.nudY1Min.Value)
                 {
                     MessageBox.Show("Values cannot be set as same!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    this.nudY1Max.Value = this.nudY1Min.Value * (decimal)1.1;
+                    this.nudY1Max.Value = this.nudY1Min.Value == 0 ? 1 : this.nudY1Min.Value * (decimal)1.1;
                 }
                 else
                 {
                     if (this.nudY1Max.Value < this.nudY1Min.Value)
                     {
+                        m_formShown = false;
                         decimal tempValue = this.nudY1Max.Value;
                         this.nudY1Max.Value = this.nudY1Min.Value;
                         this.nudY1Min.Value = tempValue;
+                        m_formShown = true;
                     }
 
                     this.nudY1GridInterval.Value = (this.nudY1Max.Value - this.nudY1Min.Value) / GRID_INTERVAL_DIVIDER;
@@ -217,6 +225,8 @@ namespace PelneMex.DynamicGraphEx
 
         private void cbbItems_SelectedIndexChanged(object sender, EventArgs e)
         {
+            bool formShown = m_formShown;
+            m_formShown = false;
             try
             {
                 if (this.cbbItems.SelectedIndex == 0)       // ALL
@@ -252,6 +262,7 @@ namespace PelneMex.DynamicGraphEx
                 SystemLog.ERROUT(ex.StackTrace);
             }
 
+            m_formShown = formShown;
             m_oldXCount = this.nudXCount.Value;
 
             EnableApplyButton();
@@ -281,15 +292,17 @@ namespace PelneMex.DynamicGraphEx
                 if (this.nudY2Max.Value == this.nudY2Min.Value)
                 {
                     MessageBox.Show("Values cannot be set as same!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    this.nudY2Max.Value = this.nudY2Min.Value * (decimal)1.1;
+                    this.nudY2Max.Value = this.nudY2Min.Value == 0 ? 1 : this.nudY2Min.Value * (decimal)1.1;
                 }
                 else
                 {
                     if (this.nudY2Max.Value < this.nudY2Min.Value)
                     {
+                        m_formShown = false;
                         decimal tempValue = this.nudY2Min.Value;
                         this.nudY2Min.Value = this.nudY2Max.Value;
                         this.nudY2Max.Value = tempValue;
+                        m_formShown = true;
                     }
 
                     this.nudY2GridInterval.Value = (this.nudY2Max.Value - this.nudY2Min.Value) / GRID_INTERVAL_DIVIDER;
@@ -306,15 +319,17 @@ namespace PelneMex.DynamicGraphEx
                 if (this.nudY2Max.Value == this.nudY2Min.Value)
                 {
                     MessageBox.Show("Values cannot be set as same!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    this.nudY2Max.Value = this.nudY2Min.Value * (decimal)1.1;
+                    this.nudY2Max.Value = this.nudY2Min.Value == 0 ? 1 : this.nudY2Min.Value * (decimal)1.1;
                 }
                 else
                 {
                     if (this.nudY2Max.Value < this.nudY2Min.Value)
                     {
+                        m_formShown = false;
                         decimal tempValue = this.nudY2Max.Value;
                         this.nudY2Max.Value = this.nudY2Min.Value;
                         this.nudY2Min.Value = tempValue;
+                        m_formShown = true;
                     }
 
                     this.nudY2GridInterval.Value = (this.nudY2Max.Value - this.nudY2Min.Value) / GRID_INTERVAL_DIVIDER;
