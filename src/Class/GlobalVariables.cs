@@ -9,11 +9,11 @@ namespace Class
         //InvokeRequired시 Control에 표시 하고자 할때 함수 포인터
         public delegate void DelDisplaySpeed(ushort speed);
         public delegate void DelDisplayChipId(string chipId);
-        public delegate void DelDisplayMonInverval(ushort speed);
+        public delegate void DelDisplayMonInterval(ushort speed);
 
         public DelDisplaySpeed delDisplaySpeed;
         public DelDisplayChipId delDisplayChipId;
-        public DelDisplayMonInverval delDisplayMonInterval;
+        public DelDisplayMonInterval delDisplayMonInterval;
 
         public bool gMonLogEnabled = false;
 

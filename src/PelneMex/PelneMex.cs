@@ -28,12 +28,12 @@ namespace PelneMex
         public string[] BitName { get { return m_bitName; } }
         public bool[] BitEnabled { get { return m_bitEnabled; } set { m_bitEnabled = value; } }
 
-        public SingleRegister(string addr, string value, bool adminOnly, bool isFdutyReg, string[] bitNames)
+        public SingleRegister(string addr, string value, bool adminOnly, bool isPreserve, string[] bitNames)
         {
             m_addr = addr;
             m_value = value;
             m_adminOnly = adminOnly;
-            m_isPreserve = isFdutyReg;
+            m_isPreserve = isPreserve;
 
             for (int i = 0; i < 8; i++)
             {
@@ -71,23 +71,23 @@ namespace PelneMex
 
         public void SetVal(string val)
         {
-            int tlvVal;
+            int iVal;
             bool[] valarr = new bool[8];
-            bool[] valOarr = new bool[8];
+            bool[] oldValArr = new bool[8];
             try
             {
-                tlvVal = Convert.ToInt16(val,16);
-                Function.IntToBinArr(tlvVal, valarr, 8);
-                tlvVal = Convert.ToInt16(m_value,16);
-                Function.IntToBinArr(tlvVal, valOarr, 8);
+                iVal = Convert.ToInt16(val,16);
+                Function.IntToBinArr(iVal, valarr, 8);
+                iVal = Convert.ToInt16(m_value,16);
+                Function.IntToBinArr(iVal, oldValArr, 8);
                 for (int i = 0; i < 8; i++)
                 {
                     if( m_bitEnabled[7-i] == false ){
-                        valarr[i] = valOarr[i];
+                        valarr[i] = oldValArr[i];
                     }
                 }
-                tlvVal = Function.BinArrToInt(valarr, 8);
-                m_value = tlvVal.ToString("X2");
+                iVal = Function.BinArrToInt(valarr, 8);
+                m_value = iVal.ToString("X2");
             }
             catch (Exception ex)
             { 
@@ -285,7 +285,7 @@ namespace PelneMex
         {
             if (!m_sysLogEnabled) return;
 
-            string FileName, ForamttedExMsg, Message;
+            string FileName, FormattedExMsg, Message;
             DateTime _now = DateTime.Now;
             Message = String.Format("[{0:D2}:{1:D2}:{2:D2}:{3:D3}]",
                                                       _now.Hour,
@@ -294,8 +294,8 @@ namespace PelneMex
                                                       _now.Millisecond);
 
             FileName = String.Format("{0}\\{1}.err", m_sPath, Application.ProductName);
-            ForamttedExMsg = Message + ex.Message + "\n";
-            ForamttedExMsg += Message + ex.StackTrace;
+            FormattedExMsg = Message + ex.Message + "\n";
+            FormattedExMsg += Message + ex.StackTrace;
 
             mLGGMutex.WaitOne();
             try
@@ -312,7 +312,7 @@ namespace PelneMex
 
                 using (StreamWriter sw = new StreamWriter(FileName, true))
                 {
-                    sw.WriteLine(ForamttedExMsg);
+                    sw.WriteLine(FormattedExMsg);
                 }
             }
             finally

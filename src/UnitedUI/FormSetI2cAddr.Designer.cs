@@ -20,7 +20,7 @@ namespace UnitedUI
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.txtOldSpeed = new System.Windows.Forms.TextBox();
+            this.txtOldAddr = new System.Windows.Forms.TextBox();
             this.dgvChipID = new System.Windows.Forms.DataGridView();
             this.dataGridViewTextBoxColumn13 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.label2 = new System.Windows.Forms.Label();
@@ -33,7 +33,7 @@ namespace UnitedUI
             // groupBox1
             // 
             this.groupBox1.Controls.Add(this.label1);
-            this.groupBox1.Controls.Add(this.txtOldSpeed);
+            this.groupBox1.Controls.Add(this.txtOldAddr);
             this.groupBox1.Controls.Add(this.dgvChipID);
             this.groupBox1.Controls.Add(this.label2);
             this.groupBox1.Location = new System.Drawing.Point(15, 0);
@@ -55,16 +55,16 @@ namespace UnitedUI
             this.label1.Text = "Change to";
             this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // txtOldSpeed
+            // txtOldAddr
             // 
-            this.txtOldSpeed.Location = new System.Drawing.Point(98, 22);
-            this.txtOldSpeed.Margin = new System.Windows.Forms.Padding(4, 7, 4, 7);
-            this.txtOldSpeed.MaxLength = 2;
-            this.txtOldSpeed.Name = "txtOldSpeed";
-            this.txtOldSpeed.ReadOnly = true;
-            this.txtOldSpeed.Size = new System.Drawing.Size(108, 27);
-            this.txtOldSpeed.TabIndex = 100;
-            this.txtOldSpeed.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.txtOldAddr.Location = new System.Drawing.Point(98, 22);
+            this.txtOldAddr.Margin = new System.Windows.Forms.Padding(4, 7, 4, 7);
+            this.txtOldAddr.MaxLength = 2;
+            this.txtOldAddr.Name = "txtOldAddr";
+            this.txtOldAddr.ReadOnly = true;
+            this.txtOldAddr.Size = new System.Drawing.Size(108, 27);
+            this.txtOldAddr.TabIndex = 100;
+            this.txtOldAddr.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
             // dgvChipID
             // 
@@ -179,7 +179,7 @@ namespace UnitedUI
 
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.TextBox txtOldSpeed;
+        private System.Windows.Forms.TextBox txtOldAddr;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Button Btn_Change;
         private System.Windows.Forms.Button Btn_Cancel;

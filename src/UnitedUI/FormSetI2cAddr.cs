@@ -18,7 +18,7 @@ namespace UnitedUI
             InitializeComponent();
 
             // Hooks DisplayChipId into the shared delegate so that a chip ID passed to it lands in
-            // txtOldSpeed.
+            // txtOldAddr.
             Define.GV.delDisplayChipId = new GlobalVariables.DelDisplayChipId(DisplayChipId);
         }
         private void FormSetChipId_Load(object sender, EventArgs e)
@@ -80,7 +80,7 @@ namespace UnitedUI
 
         private void DisplayChipId(string chipId)
         {
-            txtOldSpeed.Text = chipId;
+            txtOldAddr.Text = chipId;
         }
         private void Btn_Cancel_Click(object sender, EventArgs e)
         {

@@ -7,7 +7,7 @@ namespace UnitedUI
     {
         public FormSetMonInterval() : base("Monitoring Interval", Kinds.MonReadMonInterval, Kinds.MonSetMonInterval)
         {
-            Define.GV.delDisplayMonInterval = new GlobalVariables.DelDisplayMonInverval(DisplayValue);
+            Define.GV.delDisplayMonInterval = new GlobalVariables.DelDisplayMonInterval(DisplayValue);
         }
     }
 }

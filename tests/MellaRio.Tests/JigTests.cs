@@ -80,7 +80,7 @@ namespace MellaRio.Tests
                 Define.FrmSetI2cAddr.Show();
                 b.Expect("@RC#");
                 b.Reply("$RC50#");
-                TextBox current = Bench.Get<TextBox>(Define.FrmSetI2cAddr, "txtOldSpeed");
+                TextBox current = Bench.Get<TextBox>(Define.FrmSetI2cAddr, "txtOldAddr");
                 Assert.True(Bench.Pump(() => current.Text == "50"));
 
                 DataGridView dgv = Bench.Get<DataGridView>(Define.FrmSetI2cAddr, "dgvChipID");

@@ -263,16 +263,16 @@ namespace PelneMex.DynamicGraphEx
                     Directory.CreateDirectory(PATH_FOR_SETTINGS);
                 }
 
-                string sve = m_listUCGraph[0].OrgXCount.ToString() + "\n";
+                string settings = m_listUCGraph[0].OrgXCount.ToString() + "\n";
 
                 for (int i = 0; i < m_listUCGraph.Count; i++)
                 {
-                    sve += String.Format("{0}:{1}:{2}:{3}:{4}:{5}:{6}", i,
+                    settings += String.Format("{0}:{1}:{2}:{3}:{4}:{5}:{6}", i,
                         m_listUCGraph[i].MaximumY1, m_listUCGraph[i].MinimumY1, m_listUCGraph[i].GridIntervalY1,
                         m_listUCGraph[i].MaximumY2, m_listUCGraph[i].MinimumY2, m_listUCGraph[i].GridIntervalY2) + "\n";
                 }
 
-                File.WriteAllText(PATH_FOR_SETTINGS + SETTING_FILE_NAME, sve);
+                File.WriteAllText(PATH_FOR_SETTINGS + SETTING_FILE_NAME, settings);
             }
             catch (Exception ex)
             {
@@ -598,14 +598,14 @@ namespace PelneMex.DynamicGraphEx
                 {
                     if (File.Exists(PATH_FOR_SETTINGS + SETTING_FILE_NAME))
                     {
-                        string[] ldr = File.ReadAllLines(PATH_FOR_SETTINGS + SETTING_FILE_NAME);
-                        if (ldr.Length == m_listUCGraph.Count + 1)
+                        string[] lines = File.ReadAllLines(PATH_FOR_SETTINGS + SETTING_FILE_NAME);
+                        if (lines.Length == m_listUCGraph.Count + 1)
                         {
-                            double xCount = Convert.ToDouble(ldr[0]);
+                            double xCount = Convert.ToDouble(lines[0]);
 
                             for (int i = 1; i < m_listUCGraph.Count + 1; i++)
                             {
-                                string[] split = ldr[i].Split(':');
+                                string[] split = lines[i].Split(':');
                                 m_listUCGraph[i - 1].SetXCount(xCount);
                                 m_listUCGraph[i - 1].MaximumY1 = Convert.ToDouble(split[1]);
                                 m_listUCGraph[i - 1].MinimumY1 = Convert.ToDouble(split[2]);

@@ -13,17 +13,17 @@ namespace PelneMex.DynamicGraphEx
         private FormGraphEx m_parent;
         #endregion
 
-        public FormGraphOptionEx(FormGraphEx parent, bool useSecondaryYAsxis)
+        public FormGraphOptionEx(FormGraphEx parent, bool useSecondaryYAxis)
         {
             InitializeComponent();
 
             m_parent = parent;
             FillSelections();
             this.cbbItems.SelectedIndex = 0;
-            m_useSecondaryYAxis = useSecondaryYAsxis;
+            m_useSecondaryYAxis = useSecondaryYAxis;
         }
 
-        public FormGraphOptionEx(FormGraphEx parent, int controlNo, bool useSecondaryYAsxis)
+        public FormGraphOptionEx(FormGraphEx parent, int controlNo, bool useSecondaryYAxis)
         {
             InitializeComponent();
 
@@ -31,7 +31,7 @@ namespace PelneMex.DynamicGraphEx
             FillSelections();
             this.cbbItems.SelectedIndex = controlNo + 1;
             this.cbbItems.Enabled = false;
-            m_useSecondaryYAxis = useSecondaryYAsxis;
+            m_useSecondaryYAxis = useSecondaryYAxis;
         }
 
         #region [Private Methods]
