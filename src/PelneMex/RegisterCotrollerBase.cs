@@ -142,7 +142,7 @@ namespace PelneMex
 			string data = "";
 			if (writePreserveReg)
 			{
-				foreach (System.Collections.Generic.KeyValuePair<string, SingleRegister> item in m_dicReg)
+				foreach (KeyValuePair<string, SingleRegister> item in m_dicReg)
 				{
 					iRegCnt++;
 					// Pairs are appended in dictionary enumeration order, with no separator
@@ -152,7 +152,7 @@ namespace PelneMex
 			}
 			else
 			{
-				foreach (System.Collections.Generic.KeyValuePair<string, SingleRegister> item in m_dicReg)
+				foreach (KeyValuePair<string, SingleRegister> item in m_dicReg)
 				{
 					if (!item.Value.IsPreserve)
 					{
@@ -175,7 +175,7 @@ namespace PelneMex
 			// One header line is written, then one address:value line per register, each ending in
 			// "\n".
 			string data = "ADDR:VALUE\n";
-			foreach (System.Collections.Generic.KeyValuePair<string, SingleRegister> item in m_dicReg)
+			foreach (KeyValuePair<string, SingleRegister> item in m_dicReg)
 			{
 				data += string.Format("{0}:{1}\n", item.Value.Addr, item.Value.Value);
 			}
@@ -192,7 +192,7 @@ namespace PelneMex
 			// The prefix comes from m_iTotalRegCnt, not the dictionary size, so it matches the
 			// addresses that follow only while a subclass keeps the two equal.
 			string data = string.Format("{0:X2}", m_iTotalRegCnt);
-			foreach (System.Collections.Generic.KeyValuePair<string, SingleRegister> item in m_dicReg)
+			foreach (KeyValuePair<string, SingleRegister> item in m_dicReg)
 			{
 				data += item.Value.Addr;
 			}

@@ -125,7 +125,7 @@ namespace UnitedUI
 
         private void Average()
         {
-            double Tmp = (double)m_dSumPercent;
+            double Tmp = m_dSumPercent;
             Tmp = Tmp / Define.AvgCnt;
             Tmp = Tmp / Define.SenseLoop;
             Tmp *= BIT_UNIT_VAL;
@@ -136,7 +136,7 @@ namespace UnitedUI
 
         private void AverageOver()
         {
-            double Tmp = (double)m_dSumPercent;
+            double Tmp = m_dSumPercent;
             Tmp = Tmp / m_iDCnt;
             Tmp = Tmp / Define.SenseLoop;
             Tmp *= BIT_UNIT_VAL;

@@ -468,7 +468,7 @@ namespace UnitedUI
                 ChannelData cd = Define.MonData.GetData(orgIdx[i]);
                 MfmData mfm = cd.MFMData[0];
                 double reference = orgIdx[i] == Define.ORG_DM_CH_IDX ? mfm.Reference : mfm.fReference;
-                m_frmGraph.UpdateGraph(displayIdx[i], cd.Touch, (double)mfm.Sense, reference, cd.DAvgPercent);
+                m_frmGraph.UpdateGraph(displayIdx[i], cd.Touch, mfm.Sense, reference, cd.DAvgPercent);
             }
         }
         #endregion

@@ -114,7 +114,7 @@ namespace UnitedUI
             }
             finally
             {
-                dgvChipID[iColidx, 0].Value = strData.ToString();
+                dgvChipID[iColidx, 0].Value = strData;
             }
         }
     }

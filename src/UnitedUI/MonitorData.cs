@@ -48,8 +48,8 @@ namespace UnitedUI
                 m_percentLog[i].Path = Application.StartupPath + "\\log\\percent\\";
                 if (i == Define.DISPLAY_DM_CH_IDX)
                 {
-                    m_mfmLog[i].PrefixFileName = string.Format("MFM_DATA_CH_DM", (i + 1).ToString());
-                    m_percentLog[i].PrefixFileName = string.Format("PERCENT_CH_DM", (i + 1).ToString());
+                    m_mfmLog[i].PrefixFileName = "MFM_DATA_CH_DM";
+                    m_percentLog[i].PrefixFileName = "PERCENT_CH_DM";
                 }
                 else
                 {
@@ -142,8 +142,8 @@ namespace UnitedUI
             if (Define.GV.gMonLogEnabled)
             {
                 string log = "";
-                log += m_listChannelData[2].Touch ? " 1" : " 0";
-                log += m_listChannelData[3].Touch ? " 1" : " 0";
+                log += m_listChannelData[Define.ORG_CH1_IDX].Touch ? " 1" : " 0";
+                log += m_listChannelData[Define.ORG_CH2_IDX].Touch ? " 1" : " 0";
                 m_touchLog.Print(log);
             }
         }

@@ -168,7 +168,7 @@ namespace PelneMex.DynamicGraphEx
                 if (this.nudY1Max.Value == this.nudY1Min.Value)
                 {
                     MessageBox.Show("Values cannot be set as same!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    this.nudY1Max.Value = this.nudY1Min.Value == 0 ? 1 : this.nudY1Min.Value * (decimal)1.1;
+                    this.nudY1Max.Value = this.nudY1Min.Value == 0 ? 1 : this.nudY1Min.Value * 1.1M;
                 }
                 else
                 {
@@ -195,7 +195,7 @@ namespace PelneMex.DynamicGraphEx
                 if (this.nudY1Max.Value == this.nudY1Min.Value)
                 {
                     MessageBox.Show("Values cannot be set as same!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    this.nudY1Max.Value = this.nudY1Min.Value == 0 ? 1 : this.nudY1Min.Value * (decimal)1.1;
+                    this.nudY1Max.Value = this.nudY1Min.Value == 0 ? 1 : this.nudY1Min.Value * 1.1M;
                 }
                 else
                 {
@@ -292,7 +292,7 @@ namespace PelneMex.DynamicGraphEx
                 if (this.nudY2Max.Value == this.nudY2Min.Value)
                 {
                     MessageBox.Show("Values cannot be set as same!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    this.nudY2Max.Value = this.nudY2Min.Value == 0 ? 1 : this.nudY2Min.Value * (decimal)1.1;
+                    this.nudY2Max.Value = this.nudY2Min.Value == 0 ? 1 : this.nudY2Min.Value * 1.1M;
                 }
                 else
                 {
@@ -319,7 +319,7 @@ namespace PelneMex.DynamicGraphEx
                 if (this.nudY2Max.Value == this.nudY2Min.Value)
                 {
                     MessageBox.Show("Values cannot be set as same!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    this.nudY2Max.Value = this.nudY2Min.Value == 0 ? 1 : this.nudY2Min.Value * (decimal)1.1;
+                    this.nudY2Max.Value = this.nudY2Min.Value == 0 ? 1 : this.nudY2Min.Value * 1.1M;
                 }
                 else
                 {
@@ -346,7 +346,7 @@ namespace PelneMex.DynamicGraphEx
         {
             NumericUpDown nud = sender as NumericUpDown;
 
-            if (!ReferenceEquals(nud, null))
+            if (nud != null)
             {
                 nud.Select(0, nud.Value.ToString().Length + 4);
             }
